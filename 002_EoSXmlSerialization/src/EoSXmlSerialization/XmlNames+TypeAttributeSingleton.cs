@@ -1,0 +1,29 @@
+using System;
+using System.Xml.Linq;
+using System.Collections.Generic;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Collections;
+using System.Diagnostics;
+
+namespace EoSXmlSerialization
+{
+    internal static partial class XmlNames
+  {
+    [Serializable]
+    internal sealed class TypeAttributeSingleton : FSharpFunc<XAttribute, IEnumerable<XAttribute>>
+    {
+      [DebuggerNonUserCode]
+      internal TypeAttributeSingleton()
+      {
+      }
+
+      /// <summary>
+      /// Makes each "type" attribute a one-item sequence for the collect step.
+      /// </summary>
+      public override IEnumerable<XAttribute> Invoke(XAttribute attribute)
+      {
+        return SeqModule.Singleton<XAttribute>(attribute);
+      }
+    }
+  }
+}
