@@ -42,6 +42,23 @@ namespace EoS.Phases
             return T * Math.derive(1E-08, 1.0, new ThermoElastic.HeatCapacityClosure(thel, p, x), T, 1);
         }
 
+        /// <summary>
+        /// Compressibility is the negative of the pressure derivative of the volume function,
+        /// divided by the volume.
+        /// </summary>
+        public static double CompressibilityFromVolume(IThermoElastic thel, double p, double T, double[] x)
+        {
+            return -Math.derive(1E-08, 100000.0, new ThermoElastic.TemperatureClosure(thel, T, x), p, 0) / thel.Volume(p, T, x);
+        }
+
+        /// <summary>
+        /// Expansivity is the temperature derivative of the volume function, divided by the volume.
+        /// </summary>
+        public static double ExpansivityFromVolume(IThermoElastic thel, double p, double T, double[] x)
+        {
+            return Math.derive(1E-08, 1.0, new ThermoElastic.PressureClosure(thel, p, x), T, 1) / thel.Volume(p, T, x);
+        }
+
         [Serializable]
         internal sealed partial class VolumeClosure : FSharpFunc<double, double>
         {
