@@ -28,10 +28,10 @@ public static class Launcher {
 			for (var i = 1; i < args.Length; i++) {
 				if (i > 1)
 					sb.Append(' ');
-				// Arguments with a space or quote are wrapped in quotes, and each inner quote is
-				// doubled, so a b"c is passed as "a b""c". Other arguments are passed unchanged,
-				// and only one space separates them.
-				if (args[i].IndexOfAny(EscapeMe) >= 0) {
+				// Empty arguments and arguments with a space or quote are wrapped in quotes, and each
+				// inner quote is doubled, so a b"c is passed as "a b""c". Other arguments are passed
+				// unchanged, and only one space separates them.
+				if (args[i].Length == 0 || args[i].IndexOfAny(EscapeMe) >= 0) {
 					sb.Append('"');
 					foreach (var c in args[i]) {
 						sb.Append(c);

@@ -76,7 +76,7 @@ namespace CandidateSearch
           plane = plane1;
           _this = _this1;
         }
-        else if (level <= _this.az) {
+        else if (level < _this.az) {
           EoS.Optimization.OptimizationContext _this0;
           double[] plane0;
           EoS.Optimization.Candidate c00;
@@ -154,7 +154,7 @@ namespace CandidateSearch
           node0 = node;
           bool flag;
           flag = modified;
-          node = node0.Next;
+          node = node0;
           anchor = node0;
           plane = plane1;
           modified = flag;

@@ -59,10 +59,8 @@ namespace EoSXmlSerialization
                 {
                     buf.Append("; ");
                 }
-                // The amount goes through StringBuilder.Append(double), which uses the current
-                // culture, so the decimal separator can differ from the invariant-culture phase
-                // text.
-                StringBuilder builder = buf.Append(amount).Append('*');
+                // The amount is written in the invariant culture, like the phase text.
+                StringBuilder builder = buf.Append(amount.ToString(CultureInfo.InvariantCulture)).Append('*');
                 object value = phase;
                 string text;
                 if (value != null)
