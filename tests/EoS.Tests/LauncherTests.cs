@@ -5,7 +5,7 @@ using Xunit;
 
 public class LauncherTests
 {
-    static readonly string Launcher = AppContext.BaseDirectory.Replace(Path.Combine("tests", "EoS.Tests"), "001_part");
+    static readonly string Launcher = AppContext.BaseDirectory.Replace(Path.Combine("tests", "EoS.Tests"), "launcher");
 
     static string Layout()
     {
