@@ -10,7 +10,7 @@ namespace EoS.Chemistry
     /// (formula, amount) pairs.
     /// </summary>
     [CompilationMapping(SourceConstructFlags.Module)]
-    public static class Fractions
+    public static partial class Fractions
     {
         [Serializable]
         internal sealed class MassProductSelector : FSharpFunc<Tuple<Formula, double>, double>

@@ -8,7 +8,7 @@ namespace EoS.Chemistry
   /// atoms and formula units. Each basis has a weight step, a scale step and a formula projection.
   /// </summary>
   [CompilationMapping(SourceConstructFlags.Module)]
-  public static class Fractions
+  public static partial class Fractions
   {
     [Serializable]
     internal class MassOfPart : FSharpFunc<Tuple<Formula, double>, double>
