@@ -22,16 +22,16 @@ namespace EoS.Phases
             // A null option means the caller left the argument out, so the console writer is
             // chosen here rather than requiring one.
             TextWriter textWriter = (@out == null) ? Console.Out : @out.Value;
-            string value = (indent == null) ? "\t" : indent.Value;
-            string value2 = (prefix == null) ? string.Empty : prefix.Value;
-            // gx does the actual printing. Arguments go in as writer, indent, prefix, phase,
-            // composition, which differs from this method's own parameter order.
-            CompositionExtensions.gx(textWriter, value, value2, @this, x);
+            string indentText = (indent == null) ? "\t" : indent.Value;
+            string prefixText = (prefix == null) ? string.Empty : prefix.Value;
+            // writeComposition does the actual printing. Arguments go in as writer, indent, prefix,
+            // phase, composition, which differs from this method's own parameter order.
+            CompositionExtensions.writeComposition(textWriter, indentText, prefixText, @this, x);
         }
 
         /// <summary>
         /// Captures the writer and indent so a nested phase can be printed with a different prefix,
-        /// through gx, without passing the writer and indent again.
+        /// through writeComposition, without passing the writer and indent again.
         /// </summary>
         [Serializable]
         internal sealed class WriteCompositionClosure : OptimizedClosures.FSharpFunc<string, IThermoElastic, double[], Unit>
@@ -48,7 +48,7 @@ namespace EoS.Phases
             /// </summary>
             public override Unit Invoke(string prefix, IThermoElastic thel, double[] x)
             {
-                CompositionExtensions.gx(this.@out, this.indent, prefix, thel, x);
+                CompositionExtensions.writeComposition(this.@out, this.indent, prefix, thel, x);
                 return null;
             }
 
@@ -76,9 +76,9 @@ namespace EoS.Phases
             /// <summary>
             /// Forwards the phase unchanged and returns whatever the inner function returns.
             /// </summary>
-            public override Unit Invoke(IThermoElastic arg40)
+            public override Unit Invoke(IThermoElastic thel)
             {
-                return this.Inner.Invoke(arg40);
+                return this.Inner.Invoke(thel);
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -97,10 +97,9 @@ namespace EoS.Phases
                 this.Inner = inner;
             }
 
-            public override FSharpFunc<IThermoElastic, Unit> Invoke(double arg30)
+            public override FSharpFunc<IThermoElastic, Unit> Invoke(double amount)
             {
-                FSharpFunc<IThermoElastic, Unit> arg40_ = this.Inner.Invoke(arg30);
-                return new CompositionExtensions.ThermoElasticActionClosure(arg40_);
+                return new CompositionExtensions.ThermoElasticActionClosure(this.Inner.Invoke(amount));
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -120,10 +119,9 @@ namespace EoS.Phases
                 this.Inner = inner;
             }
 
-            public override FSharpFunc<double, FSharpFunc<IThermoElastic, Unit>> Invoke(string arg20)
+            public override FSharpFunc<double, FSharpFunc<IThermoElastic, Unit>> Invoke(string prefix)
             {
-                FSharpFunc<double, FSharpFunc<IThermoElastic, Unit>> arg30_ = this.Inner.Invoke(arg20);
-                return new CompositionExtensions.DoubleToActionClosure(arg30_);
+                return new CompositionExtensions.DoubleToActionClosure(this.Inner.Invoke(prefix));
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -139,9 +137,9 @@ namespace EoS.Phases
                 this.Inner = inner;
             }
 
-            public override Unit Invoke(double[] arg20)
+            public override Unit Invoke(double[] x)
             {
-                return this.Inner.Invoke(arg20);
+                return this.Inner.Invoke(x);
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -160,12 +158,11 @@ namespace EoS.Phases
                 this.Inner = inner;
             }
 
-            public override FSharpFunc<double[], Unit> Invoke(IPhase arg10)
+            public override FSharpFunc<double[], Unit> Invoke(IPhase phase)
             {
                 // This is a hard cast, so an IPhase that is not also an IThermoElastic throws
                 // InvalidCastException here.
-                FSharpFunc<double[], Unit> arg20_ = this.Inner.Invoke((IThermoElastic)arg10);
-                return new CompositionExtensions.DoubleArrayActionClosure(arg20_);
+                return new CompositionExtensions.DoubleArrayActionClosure(this.Inner.Invoke((IThermoElastic)phase));
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -185,10 +182,9 @@ namespace EoS.Phases
                 this.walk = walk;
             }
 
-            public override FSharpFunc<IPhase, FSharpFunc<double[], Unit>> Invoke(string arg00)
+            public override FSharpFunc<IPhase, FSharpFunc<double[], Unit>> Invoke(string prefix)
             {
-                FSharpFunc<IThermoElastic, FSharpFunc<double[], Unit>> arg10_ = this.walk.Invoke(arg00);
-                return new CompositionExtensions.PhaseActionClosure(arg10_);
+                return new CompositionExtensions.PhaseActionClosure(this.walk.Invoke(prefix));
             }
 
             public FSharpFunc<string, FSharpFunc<IThermoElastic, FSharpFunc<double[], Unit>>> walk;
@@ -203,9 +199,9 @@ namespace EoS.Phases
                 this.Inner = inner;
             }
 
-            public override Unit Invoke(int arg50)
+            public override Unit Invoke(int i)
             {
-                return this.Inner.Invoke(arg50);
+                return this.Inner.Invoke(i);
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -224,10 +220,9 @@ namespace EoS.Phases
                 this.Inner = inner;
             }
 
-            public override FSharpFunc<int, Unit> Invoke(IThermoElastic arg40)
+            public override FSharpFunc<int, Unit> Invoke(IThermoElastic thel)
             {
-                FSharpFunc<int, Unit> arg50_ = this.Inner.Invoke(arg40);
-                return new CompositionExtensions.IntActionClosure(arg50_);
+                return new CompositionExtensions.IntActionClosure(this.Inner.Invoke(thel));
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -243,10 +238,9 @@ namespace EoS.Phases
                 this.Inner = inner;
             }
 
-            public override FSharpFunc<IThermoElastic, FSharpFunc<int, Unit>> Invoke(double arg30)
+            public override FSharpFunc<IThermoElastic, FSharpFunc<int, Unit>> Invoke(double amount)
             {
-                FSharpFunc<IThermoElastic, FSharpFunc<int, Unit>> arg40_ = this.Inner.Invoke(arg30);
-                return new CompositionExtensions.ThermoElasticIntActionClosure(arg40_);
+                return new CompositionExtensions.ThermoElasticIntActionClosure(this.Inner.Invoke(amount));
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -265,10 +259,9 @@ namespace EoS.Phases
                 this.Inner = inner;
             }
 
-            public override FSharpFunc<double, FSharpFunc<IThermoElastic, FSharpFunc<int, Unit>>> Invoke(string arg20)
+            public override FSharpFunc<double, FSharpFunc<IThermoElastic, FSharpFunc<int, Unit>>> Invoke(string prefix)
             {
-                FSharpFunc<double, FSharpFunc<IThermoElastic, FSharpFunc<int, Unit>>> arg30_ = this.Inner.Invoke(arg20);
-                return new CompositionExtensions.DoubleThermoElasticIntClosure(arg30_);
+                return new CompositionExtensions.DoubleThermoElasticIntClosure(this.Inner.Invoke(prefix));
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -13,7 +13,7 @@ namespace EoS.Phases
         /// Writes the amount of thel, then, one indent deeper, each phase of a container with its
         /// own slice of x, or else each component of x.
         /// </summary>
-        internal static void gx(TextWriter @out, string indent, string prefix, IThermoElastic thel, double[] x)
+        internal static void writeComposition(TextWriter @out, string indent, string prefix, IThermoElastic thel, double[] x)
         {
             double amount = (x == null) ? 1.0 : x.Sum();
             new CompositionExtensions.StringToDoubleClosure(ExtraTopLevelOperators.PrintFormatLineToTextWriter<FSharpFunc<string, FSharpFunc<double, FSharpFunc<IThermoElastic, Unit>>>>(@out, new PrintfFormat<FSharpFunc<string, FSharpFunc<double, FSharpFunc<IThermoElastic, Unit>>>, TextWriter, Unit, Unit>("%s%g %O"))).Invoke(prefix).Invoke(amount).Invoke(thel);
