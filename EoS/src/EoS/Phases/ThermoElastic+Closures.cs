@@ -10,7 +10,7 @@ namespace EoS.Phases
             }
         }
 
-        internal sealed partial class TemperatureClosure
+        internal sealed partial class CompressibilityClosure
         {
             public override double Invoke(double p)
             {
@@ -18,7 +18,7 @@ namespace EoS.Phases
             }
         }
 
-        internal sealed partial class PressureClosure
+        internal sealed partial class ExpansivityClosure
         {
             public override double Invoke(double T)
             {

@@ -15,8 +15,8 @@ namespace EoS.Phases
         public static double VolumeFromEnergy(IThermoElastic thel, double p, double T, double[] x)
         {
             // 1E-08 is passed as the tolerance and 100000.0 as the starting step, a step scaled
-            // for pressure. The trailing 0 and 1 in the calls below select a mode of Math.derive
-            // that is not shown here.
+            // for pressure. The trailing 0 selects central differences; the 1 in the temperature
+            // derivatives below samples only at and above T.
             return Math.derive(1E-08, 100000.0, new ThermoElastic.VolumeClosure(thel, T, x), p, 0);
         }
 
@@ -48,7 +48,7 @@ namespace EoS.Phases
         /// </summary>
         public static double CompressibilityFromVolume(IThermoElastic thel, double p, double T, double[] x)
         {
-            return -Math.derive(1E-08, 100000.0, new ThermoElastic.TemperatureClosure(thel, T, x), p, 0) / thel.Volume(p, T, x);
+            return -Math.derive(1E-08, 100000.0, new ThermoElastic.CompressibilityClosure(thel, T, x), p, 0) / thel.Volume(p, T, x);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace EoS.Phases
         /// </summary>
         public static double ExpansivityFromVolume(IThermoElastic thel, double p, double T, double[] x)
         {
-            return Math.derive(1E-08, 1.0, new ThermoElastic.PressureClosure(thel, p, x), T, 1) / thel.Volume(p, T, x);
+            return Math.derive(1E-08, 1.0, new ThermoElastic.ExpansivityClosure(thel, p, x), T, 1) / thel.Volume(p, T, x);
         }
 
         [Serializable]
@@ -81,14 +81,14 @@ namespace EoS.Phases
         }
 
         [Serializable]
-        internal sealed partial class TemperatureClosure : FSharpFunc<double, double>
+        internal sealed partial class CompressibilityClosure : FSharpFunc<double, double>
         {
             /// <summary>
             /// Fixes temperature and composition while another argument varies; the array is stored
             /// by reference.
             /// </summary>
             [DebuggerNonUserCode]
-            internal TemperatureClosure(IThermoElastic thel, double T, double[] x)
+            internal CompressibilityClosure(IThermoElastic thel, double T, double[] x)
             {
                 this.thel = thel;
                 this.Temperature = T;
@@ -101,14 +101,14 @@ namespace EoS.Phases
         }
 
         [Serializable]
-        internal sealed partial class PressureClosure : FSharpFunc<double, double>
+        internal sealed partial class ExpansivityClosure : FSharpFunc<double, double>
         {
             /// <summary>
             /// Fixes pressure and composition while temperature varies; the array is stored by
             /// reference.
             /// </summary>
             [DebuggerNonUserCode]
-            internal PressureClosure(IThermoElastic thel, double p, double[] x)
+            internal ExpansivityClosure(IThermoElastic thel, double p, double[] x)
             {
                 this.thel = thel;
                 this.Pressure = p;
