@@ -24,8 +24,7 @@ namespace EoSXmlSerialization
       /// </summary>
       public override FSharpFunc<int, string> Invoke(string text)
       {
-        FSharpFunc<int, string> inner = this.Outer.Invoke(text);
-        return (FSharpFunc<int, string>) new XmlNames.BoundStringFunction(inner);
+        return new XmlNames.BoundStringFunction(this.Outer.Invoke(text));
       }
     }
   }

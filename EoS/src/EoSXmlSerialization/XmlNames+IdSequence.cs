@@ -46,16 +46,16 @@ namespace EoSXmlSerialization
             break;
           case 2:
             // Drops the previous attribute before the next MoveNext.
-            this.IdAttribute = (XAttribute) null;
+            this.IdAttribute = null;
             break;
           case 3:
             // Once finished, every call yields nothing.
-            this.current = (string) null;
+            this.current = null;
             return 0;
           default:
             // At most one "id" attribute per element, so zero or one id; a missing id gives an
             // empty sequence, not null.
-            this.@enum = SeqModule.Collect<XAttribute, IEnumerable<XAttribute>, XAttribute>((FSharpFunc<XAttribute, IEnumerable<XAttribute>>) new XmlNames.IdAttributeSingleton(), (IEnumerable<XAttribute>) this.element.Attributes((XName) "id")).GetEnumerator();
+            this.@enum = SeqModule.Collect<XAttribute, IEnumerable<XAttribute>, XAttribute>(new XmlNames.IdAttributeSingleton(), this.element.Attributes("id")).GetEnumerator();
             this.pc = 1;
             break;
         }
@@ -72,14 +72,14 @@ namespace EoSXmlSerialization
         // Setting pc to 3 first keeps Close from disposing the enumerator again.
         this.pc = 3;
         LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<XAttribute>>(this.@enum);
-        this.@enum = (IEnumerator<XAttribute>) null;
-        this.current = (string) null;
+        this.@enum = null;
+        this.current = null;
         return 0;
       }
 
       public override void Close()
       {
-        Exception exception = (Exception) null;
+        Exception exception = null;
         // Ends after at most two passes, since pc becomes 3 before Dispose can throw.
         while (this.pc != 3)
         {
@@ -91,7 +91,7 @@ namespace EoSXmlSerialization
               LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<XAttribute>>(this.@enum);
             }
             this.pc = 3;
-            this.current = (string) null;
+            this.current = null;
           }
           catch (Exception ex)
           {
@@ -132,7 +132,7 @@ namespace EoSXmlSerialization
       public override IEnumerator<string> GetFreshEnumerator()
       {
         // Restarts from pc 0 over the same element for each new enumeration.
-        return (IEnumerator<string>) new XmlNames.IdSequence(this.element, (XAttribute) null, (IEnumerator<XAttribute>) null, 0, (string) null);
+        return new XmlNames.IdSequence(this.element, null, null, 0, null);
       }
     }
   }

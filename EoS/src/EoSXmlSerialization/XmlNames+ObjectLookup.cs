@@ -16,12 +16,10 @@ namespace EoSXmlSerialization
       /// </summary>
       public override FSharpOption<object> Invoke(string id)
       {
-        object obj = (object) null;
-        bool flag = this.@this.objects.TryGetValue(id, out obj);
-        object stru = obj;
-        if (flag)
-          return FSharpOption<object>.Some(stru);
-        return (FSharpOption<object>) null;
+        object obj;
+        if (this.@this.objects.TryGetValue(id, out obj))
+          return FSharpOption<object>.Some(obj);
+        return null;
       }
     }
   }

@@ -46,16 +46,16 @@ namespace EoSXmlSerialization
             break;
           case 2:
             // Forgets the last attribute before advancing.
-            this.RefAttribute = (XAttribute) null;
+            this.RefAttribute = null;
             break;
           case 3:
             // Done; later calls return 0 and leave the state unchanged.
-            this.current = (FSharpOption<string>) null;
+            this.current = null;
             return 0;
           default:
             // An element has at most one "ref" attribute, so this yields zero or one reference;
             // without it the sequence is empty.
-            this.@enum = SeqModule.Collect<XAttribute, IEnumerable<XAttribute>, XAttribute>((FSharpFunc<XAttribute, IEnumerable<XAttribute>>) new XmlNames.RefAttributeSingleton(), (IEnumerable<XAttribute>) this.element.Attributes((XName) "ref")).GetEnumerator();
+            this.@enum = SeqModule.Collect<XAttribute, IEnumerable<XAttribute>, XAttribute>(new XmlNames.RefAttributeSingleton(), this.element.Attributes("ref")).GetEnumerator();
             this.pc = 1;
             break;
         }
@@ -71,14 +71,14 @@ namespace EoSXmlSerialization
         // Pc is set to 3 before Dispose, so a throwing Dispose still leaves the sequence closed.
         this.pc = 3;
         LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<XAttribute>>(this.@enum);
-        this.@enum = (IEnumerator<XAttribute>) null;
-        this.current = (FSharpOption<string>) null;
+        this.@enum = null;
+        this.current = null;
         return 0;
       }
 
       public override void Close()
       {
-        Exception exception = (Exception) null;
+        Exception exception = null;
         // Each pass sets pc to 3 first, so even a throwing Dispose ends the loop.
         while (this.pc != 3)
         {
@@ -90,7 +90,7 @@ namespace EoSXmlSerialization
               LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<XAttribute>>(this.@enum);
             }
             this.pc = 3;
-            this.current = (FSharpOption<string>) null;
+            this.current = null;
           }
           catch (Exception ex)
           {
@@ -131,7 +131,7 @@ namespace EoSXmlSerialization
       public override IEnumerator<FSharpOption<string>> GetFreshEnumerator()
       {
         // A fresh enumerator restarts at pc 0 over the same element.
-        return (IEnumerator<FSharpOption<string>>) new XmlNames.RefSequence(this.element, (XAttribute) null, (IEnumerator<XAttribute>) null, 0, (FSharpOption<string>) null);
+        return new XmlNames.RefSequence(this.element, null, null, 0, null);
       }
     }
   }

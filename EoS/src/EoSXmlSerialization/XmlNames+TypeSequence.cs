@@ -46,16 +46,16 @@ namespace EoSXmlSerialization
             break;
           case 2:
             // The last attribute is cleared before advancing.
-            this.TypeAttribute = (XAttribute) null;
+            this.TypeAttribute = null;
             break;
           case 3:
             // A finished sequence keeps returning 0.
-            this.current = (FSharpOption<string>) null;
+            this.current = null;
             return 0;
           default:
             // Elements carry at most one "type" attribute, so this yields zero or one value;
             // absent means empty.
-            this.@enum = SeqModule.Collect<XAttribute, IEnumerable<XAttribute>, XAttribute>((FSharpFunc<XAttribute, IEnumerable<XAttribute>>) new XmlNames.TypeAttributeSingleton(), (IEnumerable<XAttribute>) this.element.Attributes((XName) "type")).GetEnumerator();
+            this.@enum = SeqModule.Collect<XAttribute, IEnumerable<XAttribute>, XAttribute>(new XmlNames.TypeAttributeSingleton(), this.element.Attributes("type")).GetEnumerator();
             this.pc = 1;
             break;
         }
@@ -71,14 +71,14 @@ namespace EoSXmlSerialization
         // Pc goes to 3 before Dispose, so a throwing Dispose cannot cause a repeat dispose.
         this.pc = 3;
         LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<XAttribute>>(this.@enum);
-        this.@enum = (IEnumerator<XAttribute>) null;
-        this.current = (FSharpOption<string>) null;
+        this.@enum = null;
+        this.current = null;
         return 0;
       }
 
       public override void Close()
       {
-        Exception exception = (Exception) null;
+        Exception exception = null;
         // Pc is set to 3 early in each pass, so the loop always ends.
         while (this.pc != 3)
         {
@@ -90,7 +90,7 @@ namespace EoSXmlSerialization
               LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<XAttribute>>(this.@enum);
             }
             this.pc = 3;
-            this.current = (FSharpOption<string>) null;
+            this.current = null;
           }
           catch (Exception ex)
           {
@@ -131,7 +131,7 @@ namespace EoSXmlSerialization
       public override IEnumerator<FSharpOption<string>> GetFreshEnumerator()
       {
         // Each call makes a new enumerator at pc 0, so repeated enumeration works.
-        return (IEnumerator<FSharpOption<string>>) new XmlNames.TypeSequence(this.element, (XAttribute) null, (IEnumerator<XAttribute>) null, 0, (FSharpOption<string>) null);
+        return new XmlNames.TypeSequence(this.element, null, null, 0, null);
       }
     }
   }

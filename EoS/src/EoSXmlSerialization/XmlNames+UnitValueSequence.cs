@@ -46,16 +46,16 @@ namespace EoSXmlSerialization
             break;
           case 2:
             // The previous attribute is dropped before moving to the next one.
-            this.UnitAttribute = (XAttribute) null;
+            this.UnitAttribute = null;
             break;
           case 3:
             // Once finished, further calls keep returning 0 and yield nothing.
-            this.current = (FSharpOption<string>) null;
+            this.current = null;
             return 0;
           default:
             // LINQ to XML allows at most one "unit" attribute per element, so this yields zero or
             // one value; with none the sequence is empty.
-            this.@enum = SeqModule.Collect<XAttribute, IEnumerable<XAttribute>, XAttribute>((FSharpFunc<XAttribute, IEnumerable<XAttribute>>) new XmlNames.AttributeSingleton(), (IEnumerable<XAttribute>) this.element.Attributes((XName) "unit")).GetEnumerator();
+            this.@enum = SeqModule.Collect<XAttribute, IEnumerable<XAttribute>, XAttribute>(new XmlNames.UnitAttributeSingleton(), this.element.Attributes("unit")).GetEnumerator();
             this.pc = 1;
             break;
         }
@@ -72,14 +72,14 @@ namespace EoSXmlSerialization
         // Sets pc to 3 before disposing, so a throwing Dispose does not leave the sequence open.
         this.pc = 3;
         LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<XAttribute>>(this.@enum);
-        this.@enum = (IEnumerator<XAttribute>) null;
-        this.current = (FSharpOption<string>) null;
+        this.@enum = null;
+        this.current = null;
         return 0;
       }
 
       public override void Close()
       {
-        Exception exception = (Exception) null;
+        Exception exception = null;
         // Loops until pc is 3; each pass sets pc to 3 first, so a throwing Dispose ends the loop.
         while (this.pc != 3)
         {
@@ -91,7 +91,7 @@ namespace EoSXmlSerialization
               LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<XAttribute>>(this.@enum);
             }
             this.pc = 3;
-            this.current = (FSharpOption<string>) null;
+            this.current = null;
           }
           catch (Exception ex)
           {
@@ -133,7 +133,7 @@ namespace EoSXmlSerialization
       {
         // Each fresh enumerator starts at pc 0 over the same element, so the sequence can be
         // enumerated again.
-        return (IEnumerator<FSharpOption<string>>) new XmlNames.UnitValueSequence(this.element, (XAttribute) null, (IEnumerator<XAttribute>) null, 0, (FSharpOption<string>) null);
+        return new XmlNames.UnitValueSequence(this.element, null, null, 0, null);
       }
     }
   }

@@ -46,16 +46,16 @@ namespace EoSXmlSerialization
             break;
           case 2:
             // The prior attribute is cleared before asking for the next one.
-            this.ValueAttribute = (XAttribute) null;
+            this.ValueAttribute = null;
             break;
           case 3:
             // A finished sequence returns 0 on every later call.
-            this.current = (FSharpOption<string>) null;
+            this.current = null;
             return 0;
           default:
             // An element holds at most one "value" attribute, so this gives zero or one result;
             // absent means an empty sequence.
-            this.@enum = SeqModule.Collect<XAttribute, IEnumerable<XAttribute>, XAttribute>((FSharpFunc<XAttribute, IEnumerable<XAttribute>>) new XmlNames.ValueAttributeSingleton(), (IEnumerable<XAttribute>) this.element.Attributes((XName) "value")).GetEnumerator();
+            this.@enum = SeqModule.Collect<XAttribute, IEnumerable<XAttribute>, XAttribute>(new XmlNames.ValueAttributeSingleton(), this.element.Attributes("value")).GetEnumerator();
             this.pc = 1;
             break;
         }
@@ -71,14 +71,14 @@ namespace EoSXmlSerialization
         // Marks the sequence done before disposing, so Close will not dispose it a second time.
         this.pc = 3;
         LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<XAttribute>>(this.@enum);
-        this.@enum = (IEnumerator<XAttribute>) null;
-        this.current = (FSharpOption<string>) null;
+        this.@enum = null;
+        this.current = null;
         return 0;
       }
 
       public override void Close()
       {
-        Exception exception = (Exception) null;
+        Exception exception = null;
         // Each pass sets pc to 3 before anything can throw, so the loop runs at most twice.
         while (this.pc != 3)
         {
@@ -90,7 +90,7 @@ namespace EoSXmlSerialization
               LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<XAttribute>>(this.@enum);
             }
             this.pc = 3;
-            this.current = (FSharpOption<string>) null;
+            this.current = null;
           }
           catch (Exception ex)
           {
@@ -131,7 +131,7 @@ namespace EoSXmlSerialization
       public override IEnumerator<FSharpOption<string>> GetFreshEnumerator()
       {
         // A new instance at pc 0 lets the same element be enumerated again from the start.
-        return (IEnumerator<FSharpOption<string>>) new XmlNames.ValueSequence(this.element, (XAttribute) null, (IEnumerator<XAttribute>) null, 0, (FSharpOption<string>) null);
+        return new XmlNames.ValueSequence(this.element, null, null, 0, null);
       }
     }
   }

@@ -25,11 +25,11 @@ namespace EoSXmlSerialization
     /// </summary>
     static XmlNames()
     {
-      XmlNames.EosNamespace = (XNamespace) "http://eos.example/eos";
+      XmlNames.EosNamespace = "http://eos.example/eos";
       // Built from EoS.Xml.XNamespace.EoS, not EosNamespace, so the element names follow that
       // shared namespace.
-      XmlNames.PhaseName = ((XNamespace) EoS.Xml.XNamespace.EoS) + "phase";
-      XmlNames.CollectionName = ((XNamespace) EoS.Xml.XNamespace.EoS) + "collection";
+      XmlNames.PhaseName = EoS.Xml.XNamespace.EoS + "phase";
+      XmlNames.CollectionName = EoS.Xml.XNamespace.EoS + "collection";
     }
   }
 }

@@ -10,10 +10,10 @@ namespace EoSXmlSerialization
     internal static partial class XmlNames
   {
     [Serializable]
-    internal sealed class AttributeSingleton : FSharpFunc<XAttribute, IEnumerable<XAttribute>>
+    internal sealed class UnitAttributeSingleton : FSharpFunc<XAttribute, IEnumerable<XAttribute>>
     {
       [DebuggerNonUserCode]
-      internal AttributeSingleton()
+      internal UnitAttributeSingleton()
       {
       }
 
