@@ -31,63 +31,41 @@ namespace CandidateSearch
         list = ListModule.Filter<EoS.Optimization.Candidate>(new CandidateSearchHelpers.LowerEnergyPredicate(plane, c0), c0.Surrounding(level));
         // A non-null tail means the filtered list has at least one element.
         if (list.TailOrNull != null) {
-          EoS.Optimization.OptimizationContext _this1;
-          double[] plane1;
-          EoS.Optimization.Candidate c01;
-          _this1 = _this;
-          plane1 = plane;
           if (list.TailOrNull != null) {
-            FSharpList<EoS.Optimization.Candidate> list1;
             EoS.Optimization.Candidate head;
             EoS.Optimization.Candidate bestCandidate;
-            double num;
-            FSharpList<EoS.Optimization.Candidate> tailOrNull;
-            list1 = list;
-            tailOrNull = list1.TailOrNull;
-            head = list1.HeadOrDefault;
+            double bestEnergy;
+            head = list.HeadOrDefault;
             bestCandidate = head;
             // The first candidate seeds the minimum. Later ones replace it only when strictly
             // lower, so ties go to the earliest in list order.
-            num = head.AdjustedEnergy(plane);
-            FSharpList<EoS.Optimization.Candidate> list2;
-            EoS.Optimization.Candidate head1;
-            FSharpList<EoS.Optimization.Candidate> tailOrNull1;
-            list2 = tailOrNull;
-            tailOrNull1 = list2.TailOrNull;
-            while (tailOrNull1 != null) {
-              head1 = list2.HeadOrDefault;
-              double num1;
-              num1 = head1.AdjustedEnergy(plane);
-              if (num1 < num) {
-                bestCandidate = head1;
-                num = num1;
+            bestEnergy = head.AdjustedEnergy(plane);
+            FSharpList<EoS.Optimization.Candidate> rest;
+            EoS.Optimization.Candidate candidate;
+            FSharpList<EoS.Optimization.Candidate> tail;
+            rest = list.TailOrNull;
+            tail = rest.TailOrNull;
+            while (tail != null) {
+              candidate = rest.HeadOrDefault;
+              double energy;
+              energy = candidate.AdjustedEnergy(plane);
+              if (energy < bestEnergy) {
+                bestCandidate = candidate;
+                bestEnergy = energy;
               }
-              list2 = tailOrNull1;
-              tailOrNull1 = list2.TailOrNull;
+              rest = tail;
+              tail = rest.TailOrNull;
             }
-            c01 = bestCandidate;
+            c0 = bestCandidate;
           }
           else {
             // This cannot be reached, because the enclosing test already proved the list is
             // non-empty.
             throw new System.ArgumentException(LanguagePrimitives.ErrorStrings.InputSequenceEmptyString, "list");
           }
-          c0 = c01;
-          plane = plane1;
-          _this = _this1;
         }
-        else if (level < _this.az) {
-          EoS.Optimization.OptimizationContext _this0;
-          double[] plane0;
-          EoS.Optimization.Candidate c00;
-          _this0 = _this;
-          plane0 = plane;
-          c00 = c0;
+        else if (level < _this.az)
           level = level + 1;
-          c0 = c00;
-          plane = plane0;
-          _this = _this0;
-        }
         else
           break;
       }
@@ -111,12 +89,8 @@ namespace CandidateSearch
           // looked for.
           if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<IPhase>(c0.Phase, c2.Phase))
             return true;
-          else if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<EoS.Optimization.Candidate>(c0, c2)) {
-            EoS.Optimization.Candidate c00;
-            c00 = c0;
+          else if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<EoS.Optimization.Candidate>(c0, c2))
             node = node.Next;
-            c0 = c00;
-          }
           else
             break;
         }
@@ -145,58 +119,28 @@ namespace CandidateSearch
         value = node.Value;
         // Reference comparison: a new phase instance starts a new run, and the node that changed
         // phase becomes the anchor.
-        if ((object)value.Phase != (object)anchor.Value.Phase) {
-          EoS.Optimization.OptimizationContext _this1;
-          double[] plane1;
-          LinkedListNode<EoS.Optimization.Candidate> node0;
-          _this1 = _this;
-          plane1 = plane;
-          node0 = node;
-          bool flag;
-          flag = modified;
-          node = node0;
-          anchor = node0;
-          plane = plane1;
-          modified = flag;
-          _this = _this1;
-        }
+        if ((object)value.Phase != (object)anchor.Value.Phase)
+          anchor = node;
         else {
-          EoS.Optimization.Candidate lambdaVar;
+          EoS.Optimization.Candidate minimum;
           Tuple<LinkedListNode<EoS.Optimization.Candidate>, bool> tuple;
-          lambdaVar = DescendToMinimum(_this, plane, value, 0);
-          if (CreateRunMatcher(lambdaVar).Invoke(anchor)) {
+          minimum = DescendToMinimum(_this, plane, value, 0);
+          if (CreateRunMatcher(minimum).Invoke(anchor)) {
             // A candidate kept by the LP solution must stay, so its minimum is inserted after it
             // rather than written over it.
             if (value.Keep)
-              tuple = new Tuple<LinkedListNode<EoS.Optimization.Candidate>, bool>(_this.candidates.AddAfter(node, lambdaVar), true);
+              tuple = new Tuple<LinkedListNode<EoS.Optimization.Candidate>, bool>(_this.candidates.AddAfter(node, minimum), true);
             else {
-              node.Value = lambdaVar;
+              node.Value = minimum;
               tuple = new Tuple<LinkedListNode<EoS.Optimization.Candidate>, bool>(node, true);
             }
           }
           else
             tuple = new Tuple<LinkedListNode<EoS.Optimization.Candidate>, bool>(node, modified);
-          {
-            Tuple<LinkedListNode<EoS.Optimization.Candidate>, bool> tuple1 = tuple;
-            LinkedListNode<EoS.Optimization.Candidate> tuple1Item1 = tuple1.Item1;
-            bool tuple1Item2 = tuple1.Item2;
-
-            EoS.Optimization.OptimizationContext _this1;
-            double[] plane1;
-            LinkedListNode<EoS.Optimization.Candidate> anchor1;
-            LinkedListNode<EoS.Optimization.Candidate> node0;
-            _this1 = _this;
-            plane1 = plane;
-            anchor1 = anchor;
-            // Continues after the returned node. When a node was inserted, that node is skipped,
-            // so the new minimum is not descended again in this pass.
-            node0 = tuple1Item1.Next;
-            modified = tuple1Item2;
-            node = node0;
-            anchor = anchor1;
-            plane = plane1;
-            _this = _this1;
-          }
+          // Continues after the returned node. When a node was inserted, that node is skipped,
+          // so the new minimum is not descended again in this pass.
+          node = tuple.Item1.Next;
+          modified = tuple.Item2;
         }
       }
       return modified;
@@ -207,15 +151,14 @@ namespace CandidateSearch
     {
       public SortedList<EoS.Chemistry.Element, double> amounts;
       [DebuggerNonUserCode]
-      internal RemoveElementAction(SortedList<EoS.Chemistry.Element, double> d)
+      internal RemoveElementAction(SortedList<EoS.Chemistry.Element, double> amounts)
       {
-        amounts = d;
+        this.amounts = amounts;
       }
 
       public override Unit Invoke(EoS.Chemistry.Element element)
       {
-        bool flag;
-        flag = amounts.Remove(element);
+        amounts.Remove(element);
         return null;
       }
     }
@@ -477,11 +420,11 @@ namespace CandidateSearch
       public EoS.Optimization.Candidate @this;
       public override double Invoke(Unit unitVar)
       {
-        double num;
+        double energy;
         try {
           // Any failure of the energy evaluation is mapped to +infinity rather than thrown, so
           // such a point is never lower than a finite one in a comparison.
-          num = ((IThermoElastic) @this.item.Phase).Energy(@this.context.p, @this.context.T, @this.x);
+          energy = ((IThermoElastic) @this.item.Phase).Energy(@this.context.p, @this.context.T, @this.x);
         }
         catch (Exception ex) {
           Exception ex1;
@@ -491,9 +434,9 @@ namespace CandidateSearch
             ex1 = (Exception) obj;
           }
 
-          num = double.PositiveInfinity * 1;
+          energy = double.PositiveInfinity;
         }
-        return num;
+        return energy;
       }
     }
 
@@ -814,9 +757,7 @@ namespace CandidateSearch
 
       public override FSharpFunc<string, string> Invoke(IPhase phase)
       {
-        FSharpFunc<string, string> inner;
-        inner = Factory.Invoke(phase);
-        return new CandidateSearchHelpers.ComposedStringFunction(inner);
+        return new CandidateSearchHelpers.ComposedStringFunction(Factory.Invoke(phase));
       }
     }
 
@@ -837,17 +778,11 @@ namespace CandidateSearch
         obj = x;
         if (obj != null) {
           IFormattable formattable;
-          IFormattable formattable0;
           formattable = obj as IFormattable;
-          if (formattable != null) {
-            formattable0 = formattable;
-            return formattable0.ToString(null, CultureInfo.InvariantCulture);
-          }
-          else {
-            object obj0;
-            obj0 = obj;
-            return obj0.ToString();
-          }
+          if (formattable != null)
+            return formattable.ToString(null, CultureInfo.InvariantCulture);
+          else
+            return obj.ToString();
         }
         else
           return "";
