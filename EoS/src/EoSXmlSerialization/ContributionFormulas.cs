@@ -61,18 +61,17 @@ namespace EoSXmlSerialization
                 }
                 // The amount is written in the invariant culture, like the phase text.
                 StringBuilder builder = buf.Append(amount.ToString(CultureInfo.InvariantCulture)).Append('*');
-                object value = phase;
                 string text;
-                if (value != null)
+                if (phase != null)
                 {
-                    IFormattable formattable = value as IFormattable;
+                    IFormattable formattable = phase as IFormattable;
                     if (formattable != null)
                     {
                         text = formattable.ToString(null, CultureInfo.InvariantCulture);
                     }
                     else
                     {
-                        text = value.ToString();
+                        text = phase.ToString();
                     }
                 }
                 else

@@ -26,9 +26,9 @@ namespace EoS.Chemistry
             /// </summary>
             public override double Invoke(Tuple<Formula, double> tupledArg)
             {
-                Formula item = tupledArg.Item1;
-                double item2 = tupledArg.Item2;
-                return item2 * item.Mass;
+                Formula formula = tupledArg.Item1;
+                double amount = tupledArg.Item2;
+                return amount * formula.Mass;
             }
         }
 
@@ -69,8 +69,7 @@ namespace EoS.Chemistry
 
             public override Formula Invoke(Tuple<Formula, double> tupledArg)
             {
-                Formula item = tupledArg.Item1;
-                return item;
+                return tupledArg.Item1;
             }
         }
 
@@ -88,9 +87,9 @@ namespace EoS.Chemistry
             /// </summary>
             public override double Invoke(Tuple<Formula, double> tupledArg)
             {
-                Formula item = tupledArg.Item1;
-                double item2 = tupledArg.Item2;
-                return item2 / item.Mass;
+                Formula formula = tupledArg.Item1;
+                double amount = tupledArg.Item2;
+                return amount / formula.Mass;
             }
         }
 
@@ -122,8 +121,7 @@ namespace EoS.Chemistry
 
             public override Formula Invoke(Tuple<Formula, double> tupledArg)
             {
-                Formula item = tupledArg.Item1;
-                return item;
+                return tupledArg.Item1;
             }
         }
 
@@ -141,9 +139,9 @@ namespace EoS.Chemistry
 
             public override double Invoke(Tuple<Formula, double> tupledArg)
             {
-                Formula item = tupledArg.Item1;
-                double item2 = tupledArg.Item2;
-                return item2 * item.Atoms;
+                Formula formula = tupledArg.Item1;
+                double amount = tupledArg.Item2;
+                return amount * formula.Atoms;
             }
         }
 
@@ -175,8 +173,7 @@ namespace EoS.Chemistry
 
             public override Formula Invoke(Tuple<Formula, double> tupledArg)
             {
-                Formula item = tupledArg.Item1;
-                return item;
+                return tupledArg.Item1;
             }
         }
 
@@ -194,9 +191,9 @@ namespace EoS.Chemistry
             /// </summary>
             public override double Invoke(Tuple<Formula, double> tupledArg)
             {
-                Formula item = tupledArg.Item1;
-                double item2 = tupledArg.Item2;
-                return item2 / item.Atoms;
+                Formula formula = tupledArg.Item1;
+                double amount = tupledArg.Item2;
+                return amount / formula.Atoms;
             }
         }
 
@@ -228,8 +225,7 @@ namespace EoS.Chemistry
 
             public override Formula Invoke(Tuple<Formula, double> tupledArg)
             {
-                Formula item = tupledArg.Item1;
-                return item;
+                return tupledArg.Item1;
             }
         }
     }
